@@ -57,7 +57,6 @@ namespace Welririx.UI.Web.Controls
 
         internal static void Write(Applet applet, string path, string text)
         {
-            if (Format(Read(applet, path)) == text.Trim()) return;
             int dot = path.IndexOf('.');
             ((Component)applet.CompList.GetByID(path.Substring(0, dot))).SetPath(path.Substring(dot + 1), text);
         }
@@ -73,7 +72,8 @@ namespace Welririx.UI.Web.Controls
 
     public interface IBound
     {
-        void Take(Applet applet, HttpRequest request);
+        /// <summary>The write of the posted value, where it differs from the value shown; else null.</summary>
+        Action Take(Applet applet, HttpRequest request);
         void Show(Applet applet);
     }
 
@@ -86,12 +86,15 @@ namespace Welririx.UI.Web.Controls
         public bool Multiline { get; set; }
         internal string Message;
 
-        public virtual void Take(Applet applet, HttpRequest request)
+        public string Rule { get; set; }
+
+        public virtual Action Take(Applet applet, HttpRequest request)
         {
             string posted = request.Form[UniqueID];
-            if (posted == null) return;
+            if (posted == null) return null;
             Text = posted;
-            if (Bind != null) Binder.Write(applet, Bind, posted);
+            if (Bind == null || Binder.Format(Binder.Read(applet, Bind)) == posted.Trim()) return null;
+            return () => Binder.Write(applet, Bind, posted);
         }
 
         public virtual void Show(Applet applet) { if (Bind != null) Text = Binder.Format(Binder.Read(applet, Bind)); }
@@ -101,6 +104,7 @@ namespace Welririx.UI.Web.Controls
             w.Write("<div><label for=\"{0}\">{1}</label> ", ClientID, HttpUtility.HtmlEncode(Caption ?? ID));
             if (Multiline) w.Write("<textarea id=\"{0}\" name=\"{1}\">{2}</textarea>", ClientID, UniqueID, HttpUtility.HtmlEncode(Text));
             else w.Write("<input id=\"{0}\" name=\"{1}\" value=\"{2}\"/>", ClientID, UniqueID, Binder.Attr(Text));
+            if (Rule != null) w.Write(" <button type=\"submit\" name=\"__rule\" value=\"{0}\">Open</button>", Binder.Attr(Rule));
             if (Message != null) w.Write(" <span class=\"validation\" id=\"{0}_msg\">{1}</span>", ClientID, HttpUtility.HtmlEncode(Message));
             w.Write("</div>");
         }
@@ -138,10 +142,11 @@ namespace Welririx.UI.Web.Controls
     /// <summary>A from/to pair that limits a search on the field at its Bind path.</summary>
     public class SearchRange : EditBox
     {
-        public override void Take(Applet applet, HttpRequest request)
+        public override Action Take(Applet applet, HttpRequest request)
         {
-            if (request.Form[UniqueID + "$from"] != null)
-                applet.Ranges[Bind] = new[] { request.Form[UniqueID + "$from"], request.Form[UniqueID + "$to"] };
+            string from = request.Form[UniqueID + "$from"], to = request.Form[UniqueID + "$to"];
+            if (from == null) return null;
+            return () => applet.Ranges[Bind] = new[] { from, to };
         }
 
         public override void Show(Applet applet) { }
@@ -242,7 +247,7 @@ namespace Welririx.UI.Web.Controls
 
         protected override void Render(HtmlTextWriter w)
         {
-            ComponentCollection rows = Binder.Read(((Page)Page).Applet, Bind) as ComponentCollection;
+            ComponentCollection rows = Bind == null ? null : Binder.Read(((Page)Page).Applet, Bind) as ComponentCollection;
             List<GridColumn> columns = Controls.OfType<GridColumn>().Where(c => c.Field != null).ToList();
             if (rows != null && columns.Count == 0)
                 columns = Component.Columns(rows.ItemType).Select(p => new GridColumn { Field = p.Name + (Component.IsLink(p.PropertyType) ? "." + ((Component)Activator.CreateInstance(p.PropertyType)).Key : "") }).ToList();

@@ -72,11 +72,12 @@ namespace Welririx.UI.Web.Controls
 
         private bool PostBack()
         {
-            foreach (IBound bound in FindAll<Control>().OfType<IBound>().ToList())
+            foreach (KeyValuePair<Control, Action> write in FindAll<Control>().OfType<IBound>()
+                .Select(b => new KeyValuePair<Control, Action>((Control)b, b.Take(Applet, Request))).Where(w => w.Value != null).ToList())
             {
-                try { bound.Take(Applet, Request); }
+                try { write.Value(); }
                 catch (Exception x) when (x is FormatException || x is InvalidCastException || x is OverflowException)
-                { Applet.ValidationMessages[((Control)bound).ID] = "Not a valid value."; }
+                { Applet.ValidationMessages[write.Key.ID] = "Not a valid value."; }
             }
             string[] rule = (Request.Form["__rule"] ?? "").Split('|');
             if (rule[0] == "__close")
@@ -182,7 +183,8 @@ namespace Welririx.UI.Web.Controls
                             Bind = item.Key + "." + p.Name + (Component.IsLink(p.PropertyType) ? "." + ((Component)p.GetValue(item.Value)).Key : "")
                         });
             }
-            form.Controls.Add(new Button { ID = "btnSave", Text = "Save", Rule = "DefaultUpdateRule" });
+            if (applet.CompList.Items.Any(i => i.Value is Component))
+                form.Controls.Add(new Button { ID = "btnSave", Text = "Save", Rule = "DefaultUpdateRule" });
             if (applet.GetType().GetMethod("PerformSearch", Type.EmptyTypes) != null)
                 form.Controls.Add(new Button { ID = "btnSearch", Text = "Search", Rule = "PerformSearch" });
             foreach (PropertyInfo p in applet.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
