@@ -95,7 +95,7 @@ namespace Welririx.AssetManagement.SolidWaste
 
                 result = wasteContainer.LoadByKey();
 
-                if (result.IsSuccess)
+                if (result.IsSuccess && !result.IsNoDataFound)
                 {
                     // The viewer window opens only after a successful load, so it never shows an
                     // empty record.

@@ -159,7 +159,7 @@ namespace Welririx.AssetManagement
             if (result.IsNoDataFound)
                 OpenMessageBox("Service inspection " + inspectionNumber + " was not found.");
             else if (result.IsSuccess)
-                result += OpenWindow(PageUrl);
+                result += RefreshResourceUsageGrid() + OpenWindow(PageUrl);
             return result;
         }
 

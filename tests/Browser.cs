@@ -6,6 +6,8 @@ using System.Net.Http;
 using System.Text.RegularExpressions;
 using Npgsql;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Welririx.AssetManagement.SolidWaste.Tests
 {
     /// <summary>Drives the module over HTTP as a browser would: opens applets, fills boxes by id, presses rules.</summary>
