@@ -210,7 +210,7 @@ namespace Welririx.UI.Web
             foreach (KeyValuePair<string, string[]> range in Ranges)
             {
                 string path = range.Key.Substring(range.Key.IndexOf('.') + 1);
-                Type fieldType = Nullable.GetUnderlyingType(type.GetProperty(path).PropertyType) ?? type.GetProperty(path).PropertyType;
+                Type fieldType = type.GetProperty(path).PropertyType;
                 object from = Component.ConvertTo(range.Value[0], fieldType), to = Component.ConvertTo(range.Value[1], fieldType);
                 rows = rows.Where(r => In(r.GetPath(path), from, to)).ToList();
             }
