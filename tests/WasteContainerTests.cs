@@ -43,5 +43,17 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             Assert.Matches("id=\"EBUnitID_msg\">A value is required.", b.Html);
             Assert.Equal(1L, Db.Scalar("select count(*) from wastecontainer where id = @p0", unitId));
         }
+
+        [Fact]
+        public void FinishChecksTheUnitIDAgainAndAddsNothingWhenItWasTaken()
+        {
+            string unitId = Browser.Unique("WC");
+            Browser first = Create(unitId), second = Create(unitId);
+            first.Press("FinishRule");
+            second.Press("FinishRule", "EBLength=9");
+            Assert.Contains("class=\"message\">This unit ID is already in use.", second.Html);
+            Assert.Equal(1L, Db.Scalar("select count(*) from wastecontainer where id = @p0", unitId));
+            Assert.Null(Db.Scalar("select length from wastecontainer where id = @p0", unitId));
+        }
     }
 }
