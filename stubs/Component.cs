@@ -96,6 +96,12 @@ namespace Welririx.Core.Business
             return Convert.ChangeType(value, basic, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>Runs SQL on the signed-in user's database.</summary>
+        internal static Result Exec(string sql, Dictionary<string, object> values, ref DataSet ds)
+        {
+            return DataServices.ExecSQL(new SystemUser().GetProvider(), sql, values, ref ds);
+        }
+
         public Result LoadByKey() { return Load(KeyName, GetKey()); }
 
         public Result LoadByID() { return Load("ID", GetPath("ID")); }
@@ -104,8 +110,7 @@ namespace Welririx.Core.Business
         public Result Load(string column, object value)
         {
             DataSet ds = null;
-            Result result = DataServices.ExecSQL(new SystemUser().GetProvider(),
-                "select * from " + TableName + " where " + column.ToLower() + " = @v limit 1",
+            Result result = Exec("select * from " + TableName + " where " + column.ToLower() + " = @v limit 1",
                 new Dictionary<string, object> { { "v", value } }, ref ds);
             if (!result.IsSuccess) return result;
             if (ds.Tables[0].Rows.Count == 0) return Result.NoDataFound;
@@ -135,8 +140,7 @@ namespace Welririx.Core.Business
         {
             Component probe = (Component)Activator.CreateInstance(type);
             DataSet ds = null;
-            Result result = DataServices.ExecSQL(new SystemUser().GetProvider(),
-                "select * from " + probe.TableName + " order by " + probe.KeyName.ToLower(), null, ref ds);
+            Result result = Exec("select * from " + probe.TableName + " order by " + probe.KeyName.ToLower(), null, ref ds);
             if (!result.IsSuccess) throw new DataException(result.Message);
             List<Component> list = new List<Component>();
             foreach (DataRow row in ds.Tables[0].Rows)
@@ -170,8 +174,7 @@ namespace Welririx.Core.Business
         {
             Dictionary<string, object> values = Values();
             DataSet ds = null;
-            Result result = DataServices.ExecSQL(new SystemUser().GetProvider(),
-                "insert into " + TableName + " (" + string.Join(", ", values.Keys) + ") values ("
+            Result result = Exec("insert into " + TableName + " (" + string.Join(", ", values.Keys) + ") values ("
                 + string.Join(", ", values.Keys.Select(k => "@" + k)) + ") returning " + KeyName.ToLower(), values, ref ds);
             if (result.IsSuccess)
             {
@@ -190,8 +193,7 @@ namespace Welririx.Core.Business
             string sets = string.Join(", ", values.Keys.Select(k => k + " = @" + k));
             values["key"] = GetKey();
             DataSet ds = null;
-            Result result = DataServices.ExecSQL(new SystemUser().GetProvider(),
-                "update " + TableName + " set " + sets + " where " + KeyName.ToLower() + " = @key", values, ref ds);
+            Result result = Exec("update " + TableName + " set " + sets + " where " + KeyName.ToLower() + " = @key", values, ref ds);
             if (result.IsSuccess) IsDirty = false;
             return result;
         }
@@ -201,8 +203,7 @@ namespace Welririx.Core.Business
         public Result Delete()
         {
             DataSet ds = null;
-            return DataServices.ExecSQL(new SystemUser().GetProvider(),
-                "delete from " + TableName + " where " + KeyName.ToLower() + " = @key",
+            return Exec("delete from " + TableName + " where " + KeyName.ToLower() + " = @key",
                 new Dictionary<string, object> { { "key", GetKey() } }, ref ds);
         }
     }

@@ -11,8 +11,6 @@ using System.Web.UI;
 using Welririx.Collections;
 using Welririx.Core;
 using Welririx.Core.Business;
-using Welririx.Core.Data;
-using Welririx.Security;
 using Welririx.UI.Web;
 
 namespace Welririx.UI.Web.Controls
@@ -105,8 +103,13 @@ namespace Welririx.UI.Web.Controls
             if (Multiline) w.Write("<textarea id=\"{0}\" name=\"{1}\">{2}</textarea>", ClientID, UniqueID, HttpUtility.HtmlEncode(Text));
             else w.Write("<input id=\"{0}\" name=\"{1}\" value=\"{2}\"/>", ClientID, UniqueID, Binder.Attr(Text));
             if (Rule != null) w.Write(" <button type=\"submit\" name=\"__rule\" value=\"{0}\">Open</button>", Binder.Attr(Rule));
-            if (Message != null) w.Write(" <span class=\"validation\" id=\"{0}_msg\">{1}</span>", ClientID, HttpUtility.HtmlEncode(Message));
+            RenderMessage(w);
             w.Write("</div>");
+        }
+
+        protected void RenderMessage(HtmlTextWriter w)
+        {
+            if (Message != null) w.Write(" <span class=\"validation\" id=\"{0}_msg\">{1}</span>", ClientID, HttpUtility.HtmlEncode(Message));
         }
     }
 
@@ -126,16 +129,25 @@ namespace Welririx.UI.Web.Controls
             Applet applet = ((Page)Page).Applet;
             if (applet.UnitClasses.TryGetValue(ID, out uomClass))
             {
-                DataSet ds = null;
-                DataServices.ExecSQL(new SystemUser().GetProvider(), "select code from uom where uomclass = @class order by code",
-                    new Dictionary<string, object> { { "class", uomClass } }, ref ds);
-                if (ds != null && ds.Tables.Count > 0) options.AddRange(ds.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[0]));
+                // The units of a class are read once a request, however many drop-downs show them.
+                string[] units = (string[])Context.Items["uom:" + uomClass];
+                if (units == null)
+                {
+                    DataSet ds = null;
+                    Component.Exec("select code from uom where uomclass = @class order by code",
+                        new Dictionary<string, object> { { "class", uomClass } }, ref ds);
+                    units = ds != null && ds.Tables.Count > 0 ? ds.Tables[0].Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray() : new string[0];
+                    Context.Items["uom:" + uomClass] = units;
+                }
+                options.AddRange(units);
             }
             else if (Items != null) options.AddRange(Items.Split(','));
             w.Write("<div><label for=\"{0}\">{1}</label> <select id=\"{0}\" name=\"{2}\">", ClientID, HttpUtility.HtmlEncode(Caption ?? ID), UniqueID);
             foreach (string o in options)
                 w.Write("<option value=\"{0}\"{1}>{0}</option>", Binder.Attr(o), o == (Text ?? "") ? " selected=\"selected\"" : "");
-            w.Write("</select>{0}</div>", Message == null ? "" : " <span class=\"validation\">" + HttpUtility.HtmlEncode(Message) + "</span>");
+            w.Write("</select>");
+            RenderMessage(w);
+            w.Write("</div>");
         }
     }
 
