@@ -75,7 +75,8 @@ namespace Welririx.Core.Business
             return value;
         }
 
-        /// <summary>Writes a value at a property path, converting it to the property's type.</summary>
+        /// <summary>Writes a value at a property path, converting it to the property's type. A key
+        /// written into a link only points the link at that row: the linked row is not saved.</summary>
         public void SetPath(string path, object value)
         {
             int dot = path.LastIndexOf('.');
@@ -83,7 +84,9 @@ namespace Welririx.Core.Business
             PropertyInfo p = owner.GetType().GetProperty(path.Substring(dot + 1));
             if (p == null) throw new MissingMemberException(owner.GetType().Name, path);
             p.SetValue(owner, ConvertTo(value, p.PropertyType));
-            owner.IsDirty = IsDirty = true;
+            if (owner != this && p.Name == owner.KeyName) owner.Loaded = false;
+            else owner.IsDirty = true;
+            IsDirty = true;
         }
 
         public static object ConvertTo(object value, Type type)

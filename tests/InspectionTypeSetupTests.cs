@@ -38,6 +38,7 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             b.Open("WCServiceInspTypeObsDetailApplet");
             b.Press("DefaultUpdateRule", "InspTypeObs_InspectionType=" + type, "InspTypeObs_ObservationCode=" + observation);
             Assert.Equal(type, Db.Scalar("select inspectiontype from wcserviceinspectiontypeobservation where observationcode = @p0", observation));
+            Assert.Equal("Lid and wheels", Db.Scalar("select description from wcserviceinspectiontype where inspectiontype = @p0", type));
         }
 
         [Fact]

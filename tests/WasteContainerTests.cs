@@ -9,7 +9,7 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
         {
             Browser b = new Browser();
             b.Open("WasteContainerApplet");
-            b.Press("OnNextFromCreateAsset", "EBUnitID=" + unitId, "EBAssetDescription=Front lot bin", "EBArea=NORTH", "EBXCoordinate=12.5", "EBYCoordinate=40.25");
+            b.Press("OnNextFromCreateAsset", "EBUnitID=" + unitId, "EBAssetDescription=Front lot bin", "EBArea=NORTH", "EBXCoordinate=12.5", "EBYCoordinate=40.25", "Street=1 Main St");
             return b;
         }
 
@@ -25,6 +25,7 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             Assert.Equal("Front lot bin", Db.Scalar("select description from wastecontainer where id = @p0", unitId));
             Assert.Equal(40.25m, Db.Scalar("select ycoordinate from wastecontainer where id = @p0", unitId));
             Assert.Equal("CY", Db.Scalar("select capacityuom from wastecontainer where id = @p0", unitId));
+            Assert.Equal("1 Main St", Db.Scalar("select street from address a join wastecontainer w on w.address = a.addresskey where w.id = @p0", unitId));
             Assert.Contains("Waste container added: " + unitId, b.Html);
             b.Follow("VIEWER");
             Assert.Equal(unitId, b.Value("EBUnitID"));
