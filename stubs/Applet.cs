@@ -161,10 +161,11 @@ namespace Welririx.UI.Web
 
         protected void SetValidationMessage(string controlId, string text) { ValidationMessages[controlId] = text; }
 
-        /// <summary>False, with a message beside each, while a required control of the page is empty.</summary>
+        /// <summary>False, with a message beside each, while a posted value did not convert (the page put
+        /// its message) or a required control of the page is empty.</summary>
         protected bool ValidatePageControls()
         {
-            bool valid = true;
+            bool valid = ValidationMessages.Count == 0;
             if (Page == null) return valid;
             foreach (EditBox box in Page.FindAll<EditBox>().Where(b => b.Required && string.IsNullOrWhiteSpace(b.Text)))
             {
@@ -181,10 +182,12 @@ namespace Welririx.UI.Web
             return Result.Success;
         }
 
-        /// <summary>Saves each component whose values were changed: added when new, else updated.</summary>
+        /// <summary>Saves each component whose values were changed, added when new, else updated; nothing
+        /// while the page's controls do not validate.</summary>
         public virtual Result DefaultUpdateRule()
         {
             Result result = Result.Success;
+            if (!ValidatePageControls()) return result;
             foreach (Component c in CompList.Items.Select(i => i.Value).OfType<Component>().Where(c => c.IsDirty))
                 result += c.Save();
             return result;

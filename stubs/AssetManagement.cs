@@ -130,9 +130,11 @@ namespace Welririx.AssetManagement
             return LoadUOMDropDownBox("ddbLengthUOM", "LENGTH") + LoadUOMDropDownBox("ddbWidthUOM", "LENGTH");
         }
 
-        /// <summary>Adds the inspection, then opens it in the update applet.</summary>
+        /// <summary>Adds the inspection, then opens it in the update applet; nothing while the page's
+        /// controls do not validate.</summary>
         public override Result DefaultUpdateRule()
         {
+            if (!ValidatePageControls()) return Result.Success;
             Component inspection = (Component)CompList.GetByID("ServiceInsp");
             Result result = inspection.Add();
             if (result.IsSuccess) result += CallChildApplet(m_APP_INFOVIEWER, null, inspection.GetKey());

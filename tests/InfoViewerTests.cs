@@ -56,6 +56,9 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             Assert.Equal(mine, Db.Scalar("select id from wastecontainer where assetkey = @p0", key));
             Assert.Equal("Bin", Db.Scalar("select description from wastecontainer where assetkey = @p0", key));
             Assert.Null(b.Value("ebRouteID"));
+            b.Press("DefaultUpdateRule", "EBUnitID=", "EBAssetDescription=Not stored");
+            Assert.Contains("id=\"EBUnitID_msg\">A value is required.", b.Html);
+            Assert.Equal(mine, Db.Scalar("select id from wastecontainer where assetkey = @p0", key));
         }
 
         [Fact]

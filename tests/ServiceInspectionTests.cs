@@ -13,6 +13,9 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             b.Open("WCCreateServiceInspApplet", container);
             Assert.Equal(container.ToString(), b.Value("ACAsset"));
             Assert.Contains("IN", b.Options("ddbLengthUOM"));
+            b.Press("DefaultUpdateRule", "scheduledDateEditBox=next week");
+            Assert.Contains("id=\"scheduledDateEditBox_msg\">Not a valid value.", b.Html);
+            Assert.Null(Db.Scalar("select inspectionnumber from wcserviceinspection where assetkey = @p0", container));
             b.Press("DefaultUpdateRule", "inspTypeEditBox=" + type, "scheduledDateEditBox=2027-03-04", "crewEditBox=Crew 7", "description=Lid check");
 
             int number = Db.Key("select max(inspectionnumber) from wcserviceinspection where assetkey = @p0", container);

@@ -20,6 +20,9 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             Browser b = Create(unitId);
             Assert.Contains("FT", b.Options("ddbLengthUOM"));
             Assert.Contains("CY", b.Options("ddbCapacityUOM"));
+            b.Press("FinishRule", "EBLength=six");
+            Assert.Matches("EBLength_msg\">Not a valid value.", b.Html);
+            Assert.Null(Db.Scalar("select assetkey from wastecontainer where id = @p0", unitId));
             b.Press("FinishRule", "EBLength=4", "ddbLengthUOM=FT", "ebCapacity=2", "ddbCapacityUOM=CY");
 
             Assert.Equal("Front lot bin", Db.Scalar("select description from wastecontainer where id = @p0", unitId));
