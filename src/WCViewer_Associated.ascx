@@ -9,6 +9,6 @@
   <w:AssetControl runat="server" ID="ACComplex" Caption="Complex" Bind="WasteContainer.Complex" />
   <w:AssetControl runat="server" ID="ACUsageArea" Caption="Usage Area" Bind="WasteContainer.UsageArea" />
   <w:AssetControl runat="server" ID="ACIntersection" Caption="Intersection" Bind="WasteContainer.Intersection" />
-  <w:EditBox runat="server" ID="ebRouteID" Caption="Route ID" Rule="OnClickRouteId" />
-  <w:EditBox runat="server" ID="ebSeqNum" Caption="Sequence" />
+  <w:EditBox runat="server" ID="ebRouteID" Caption="Route ID" Rule="OnClickRouteId" Visible="false" />
+  <w:EditBox runat="server" ID="ebSeqNum" Caption="Sequence" Visible="false" />
 </w:GroupBox>

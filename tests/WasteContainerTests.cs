@@ -20,6 +20,8 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             Browser b = Create(unitId);
             Assert.Contains("FT", b.Options("ddbLengthUOM"));
             Assert.Contains("CY", b.Options("ddbCapacityUOM"));
+            Assert.Null(b.Value("ebRouteID"));
+            Assert.Null(b.Value("ebSeqNum"));
             b.Press("FinishRule", "EBLength=six");
             Assert.Matches("EBLength_msg\">Not a valid value.", b.Html);
             Assert.Null(Db.Scalar("select assetkey from wastecontainer where id = @p0", unitId));
