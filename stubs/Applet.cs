@@ -107,7 +107,7 @@ namespace Welririx.UI.Web
         protected object GetStateValue(string key) { object v; return state.TryGetValue(key, out v) ? v : null; }
         protected void ClearStateValue(string key) { state.Remove(key); }
 
-        protected Result CallChildApplet(string name, EventDelegate onClose, params object[] args)
+        protected internal Result CallChildApplet(string name, EventDelegate onClose, params object[] args)
         {
             Applet child = Shell.Start(name, args);
             child.Parent = this;

@@ -196,6 +196,18 @@ namespace Welririx.AssetManagement
             ((Component)CompList.GetByID("ServiceInspObservation")).SetPath("InspectionNumber", inspectionNumber);
             return Result.Success;
         }
+
+        /// <summary>The searches that the links start get the inspection type of the inspection.</summary>
+        protected internal override string LinkArgs
+        {
+            get
+            {
+                Component inspection = (Component)Component.Create(m_MON_SERVINSP);
+                inspection.SetKey(Converter.CastToInt(((Component)CompList.GetByID("ServiceInspObservation")).GetPath("InspectionNumber")));
+                inspection.LoadByKey();
+                return Convert.ToString(inspection.GetPath("InspectionType"));
+            }
+        }
     }
 
     /// <summary>Lists the m_MONIKER components; started with a parent key (and a code) it searches at once.</summary>

@@ -173,7 +173,8 @@ namespace Welririx.UI.Web.Controls
         }
     }
 
-    /// <summary>Raises its Rule; with Applet (a class name or an m_APP_ member) it starts that applet with Args.</summary>
+    /// <summary>Raises its Rule; with Applet (a class name or an m_APP_ member) it starts that applet:
+    /// with Args it posts the page and starts it as a child with the value at Args, else it is a link.</summary>
     public class Button : Control
     {
         public string Text { get; set; }
@@ -182,20 +183,23 @@ namespace Welririx.UI.Web.Controls
         public string Args { get; set; }
         internal string ArgValue;
 
+        internal string AppletName(Applet applet)
+        {
+            if (!Applet.StartsWith("m_")) return Applet;
+            return (string)applet.GetType().GetProperty(Applet, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(applet);
+        }
+
         protected override void Render(HtmlTextWriter w)
         {
             Applet applet = ((Page)Page).Applet;
-            if (Applet == null)
+            if (Applet == null || Args != null)
             {
-                w.Write("<button type=\"submit\" id=\"{0}\" name=\"__rule\" value=\"{1}\">{2}</button> ", ClientID, Binder.Attr(Rule), HttpUtility.HtmlEncode(Text ?? ID));
+                w.Write("<button type=\"submit\" id=\"{0}\" name=\"__rule\" value=\"{1}\">{2}</button> ", ClientID,
+                    Binder.Attr(Applet == null ? Rule : "__start|" + UniqueID), HttpUtility.HtmlEncode(Text ?? ID));
                 return;
             }
-            string name = Applet;
-            if (name.StartsWith("m_"))
-                name = (string)applet.GetType().GetProperty(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(applet);
-            string args = Args != null ? Binder.Format(Binder.Read(applet, Args)) : ArgValue;
-            w.Write("<a id=\"{0}\" href=\"Shell.axd?name={1}{2}\">{3}</a> ", ClientID, HttpUtility.UrlEncode(name),
-                args == null ? "" : "&amp;args=" + HttpUtility.UrlEncode(args), HttpUtility.HtmlEncode(Text ?? ID));
+            w.Write("<a id=\"{0}\" href=\"Shell.axd?name={1}{2}\">{3}</a> ", ClientID, HttpUtility.UrlEncode(AppletName(applet)),
+                ArgValue == null ? "" : "&amp;args=" + HttpUtility.UrlEncode(ArgValue), HttpUtility.HtmlEncode(Text ?? ID));
         }
     }
 

@@ -87,6 +87,12 @@ namespace Welririx.UI.Web.Controls
                 Redirect(Applet.Parent != null ? Shell.Url(Applet.Parent) : "Shell.axd");
                 return false;
             }
+            if (rule[0] == "__start")
+            {
+                Button button = FindAll<Button>().First(b => b.UniqueID == rule[1]);
+                Applet.CallChildApplet(button.AppletName(Applet), null, Binder.Format(Binder.Read(Applet, button.Args)));
+                return true;
+            }
             Applet.VContext.SourceID = rule.Length > 1 ? rule[1] : null;
             if (rule[0] == "" && rule.Length > 2) Applet.CurrentTabs[rule[1]] = rule[2];
             else if (rule[0] != "") Report((Result)Shell.Invoke(Applet, rule[0], rule.Skip(2).Cast<object>().ToArray()));

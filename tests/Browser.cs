@@ -52,6 +52,14 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             return Get(m.Groups[1].Value);
         }
 
+        /// <summary>Presses the button whose text is given, with the boxes set as in Press.</summary>
+        public string Click(string text, params string[] values)
+        {
+            Match m = Regex.Match(Html, "<button[^>]*name=\"__rule\" value=\"([^\"]*)\"[^>]*>" + Regex.Escape(text) + "</button>");
+            if (!m.Success) throw new ArgumentException("No button " + text + " on " + Url);
+            return Press(WebUtility.HtmlDecode(m.Groups[1].Value), values);
+        }
+
         public string Value(string id)
         {
             Field f = Fields().FirstOrDefault(x => x.Id == id || x.Id.EndsWith("_" + id));

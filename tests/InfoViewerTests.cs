@@ -39,7 +39,7 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             string before = b.Url;
             b.Press("OnClickRouteId");
             Assert.Equal(before, b.Url);
-            b.Follow("Create Service Inspection");
+            b.Click("Create Service Inspection");
             Assert.Equal(key.ToString(), b.Value("ACAsset"));
         }
 

@@ -29,8 +29,10 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
         public void SearchesListTheirTypesRowsAndAnObservationIsStoredOnTheInspection()
         {
             int[] types = Types();
+            int number = Db.Key("insert into wcserviceinspection (assettype, inspectiontype) values (121, @p0) returning inspectionnumber", types[0]);
             Browser b = new Browser();
-            b.Open("WCServiceObsSearchApplet", types[0]);
+            b.Open("WCCreateServiceInspObsApplet", number);
+            b.Follow("OBSSEARCH");
             Assert.Equal(2, b.Rows("gSearchResults"));
             Assert.Contains(code + "00", b.Html);
             Assert.DoesNotContain(code + "10", b.Html);
@@ -41,7 +43,6 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             b.Open("WCCompTypeSearchApplet");
             Assert.Contains(component, b.Html);
 
-            int number = Db.Key("insert into wcserviceinspection (assettype) values (121) returning inspectionnumber");
             b.Open("WCCreateServiceInspObsApplet", number);
             b.Press("DefaultUpdateRule", "ServiceInspObservation_ObservationCode=" + code + "01", "ServiceInspObservation_SeverityCode=S1");
             Assert.Equal(code + "01", Db.Scalar("select observationcode from wcserviceinspectionobservation where inspectionnumber = @p0", number));

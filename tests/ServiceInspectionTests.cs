@@ -13,6 +13,9 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             b.Open("WCCreateServiceInspApplet", container);
             Assert.Equal(container.ToString(), b.Value("ACAsset"));
             Assert.Contains("IN", b.Options("ddbLengthUOM"));
+            b.Click("Instructions", "inspTypeEditBox=" + type);
+            Assert.Equal("Check the lid hinges", b.Value("InspType_Instructions"));
+            b.Press("__close");
             b.Press("DefaultUpdateRule", "scheduledDateEditBox=next week");
             Assert.Contains("id=\"scheduledDateEditBox_msg\">Not a valid value.", b.Html);
             Assert.Null(Db.Scalar("select inspectionnumber from wcserviceinspection where assetkey = @p0", container));
@@ -23,8 +26,6 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
             Assert.Equal(121, Db.Scalar("select assettype from wcserviceinspection where inspectionnumber = @p0", number));
             Assert.Equal(number.ToString(), b.Value("ebInspKey"));
             Assert.Equal("2027-03-04", b.Value("scheduledDateEditBox"));
-            b.Follow("Instructions");
-            Assert.Equal("Check the lid hinges", b.Value("InspType_Instructions"));
         }
 
         [Fact]
@@ -49,7 +50,7 @@ namespace Welririx.AssetManagement.SolidWaste.Tests
 
             b.Press("DefaultUpdateRule", "crewLeaderEditBox=Dana");
             Assert.Equal("Dana", Db.Scalar("select crewleader from wcserviceinspection where inspectionnumber = @p0", number));
-            b.Follow("Add Observation");
+            b.Click("Add Observation");
             Assert.Equal(number.ToString(), b.Value("ServiceInspObservation_InspectionNumber"));
         }
 
