@@ -193,9 +193,10 @@ namespace Welririx.UI.Web.Controls
                 form.Controls.Add(new Button { ID = "btnSave", Text = "Save", Rule = "DefaultUpdateRule" });
             if (applet.GetType().GetMethod("PerformSearch", Type.EmptyTypes) != null)
                 form.Controls.Add(new Button { ID = "btnSearch", Text = "Search", Rule = "PerformSearch" });
+            string args = applet.LinkArgs;
             foreach (PropertyInfo p in applet.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .Where(p => p.Name.StartsWith("m_APP_")).OrderBy(p => p.Name))
-                form.Controls.Add(new Button { ID = "ln" + p.Name, Text = p.Name.Substring(6), Applet = p.Name, ArgValue = applet.LinkArgs });
+                form.Controls.Add(new Button { ID = "ln" + p.Name, Text = p.Name.Substring(6), Applet = p.Name, ArgValue = args });
         }
     }
 }
