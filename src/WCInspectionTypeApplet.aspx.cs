@@ -18,9 +18,9 @@ namespace Welririx.AssetManagement.SolidWaste
     /// </summary>
     public class WCInspectionTypeApplet : AssetInspectionTypeApplet
     {
-        // Asset Type (121-Waste Container,
+        // Asset Type: Waste Container
         protected override int m_AssetType
-        { get { return 121; } }
+        { get { return (int)AssetType.WasteContainer; } }
 
         // Monikers
         protected override string m_MON_SERVINSPTYPEOBS

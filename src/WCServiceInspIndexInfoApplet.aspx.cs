@@ -12,11 +12,11 @@ namespace Welririx.AssetManagement.SolidWaste
     public class WCServiceInspIndexInfoApplet : AssetServiceInspIndexInfoApplet
     {
         /// <summary>
-        /// 121 is the same asset type that WCInspectionTypeApplet uses, so indexes are scoped to
+        /// The same asset type that WCInspectionTypeApplet uses, so indexes are scoped to
         /// waste containers.
         /// </summary>
         protected override int m_AssetType
-        { get { return 121; } }
+        { get { return (int)AssetType.WasteContainer; } }
 
         protected override string m_MON_SERVINSPNDX
         { get { return "Welririx.AssetManagement.SolidWaste.WCServiceInspectionTypeIndex"; } }

@@ -61,7 +61,7 @@ namespace Welririx.AssetManagement.SolidWaste
         }
 
         /// <summary>
-        /// The UOM drop-downs are filled before base.InitialLoad(121) so that the base class can
+        /// The UOM drop-downs are filled before base.InitialLoad so that the base class can
         /// bind values to lists that are already populated. The result of base.InitialLoad replaces
         /// any earlier result.
         /// </summary>
@@ -80,8 +80,7 @@ namespace Welririx.AssetManagement.SolidWaste
                 result += base.LoadUOMDropDownBox("ddbExpectedLifeUOM", "TIME");
                 result += base.LoadUOMDropDownBox("ddbCapacityUOM", "VOLUME");
             }
-            // 121: WC
-            result = base.InitialLoad(121);
+            result = base.InitialLoad((int)AssetType.WasteContainer);
             return result;
         }
 

@@ -151,9 +151,9 @@ namespace Welririx.AssetManagement.SolidWaste
             IWasteContainer wasteContainer = (IWasteContainer)base.CompList.GetByID(m_ASSET);
             if (wasteContainer != null)
             {
-                // 121 is the same asset type that the create applet and the inspection applets
+                // The same asset type that the create applet and the inspection applets
                 // use. The tab result is added to, not replaced, by this load.
-                result += base.InitialLoad(wasteContainer.AssetKey, 121);
+                result += base.InitialLoad(wasteContainer.AssetKey, (int)AssetType.WasteContainer);
             }
             return result;
         }
