@@ -137,8 +137,7 @@ namespace Welririx.AssetManagement.SolidWaste
                 {
                     thisTab.AppletId = this.VContext.InstanceId;
 
-                    string str = thisTab.Method;
-                    switch (str)
+                    switch (thisTab.Method)
                     {
                         case "Rule_swpLocation":
                             result = thisTab.LoadContent(base.PagePath + "/WCViewer_Location.ascx");
